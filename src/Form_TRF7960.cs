@@ -1,7 +1,9 @@
+using System;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
+using System.Threading;
 
 
 
@@ -27,6 +29,80 @@ namespace PellaRex
           public ushort wSecond;
           public ushort wMilliseconds;
         }
+
+        //Reply text of the last request sent to the reader
+        string Instring;
+
+        public Form_TRF7960()
+        {
+            InitializeComponent();
+
+            cboComPort.Items.AddRange(SerialPort.GetPortNames());
+        }//End of Form_TRF7960
+
+        //Append one line to the log box
+        private void ShowMwssage(string strMsg, int intType)
+        {
+            txtBxMsg.AppendText(strMsg + Environment.NewLine);
+        }//End of ShowMwssage
+
+        //Open the port named in the port box, or close it when it is open
+        private void btnComOpen_Click(object sender, EventArgs e)
+        {
+            if (serialPort1.IsOpen)
+            {
+                serialPort1.Close();
+                btnComOpen.Text = "Open";
+                return;
+            }
+
+            try
+            {
+                serialPort1.PortName = cboComPort.Text;
+                serialPort1.Open();
+                btnComOpen.Text = "Close";
+            }
+            catch (Exception ex)
+            {
+                ShowMwssage(cboComPort.Text + " : " + ex.Message, 1);
+            }
+        }//End of btnComOpen_Click
+
+        private bool GetSerialData(string strDataIn, out string strDataOut, int intWait)
+        {
+            return GetSerialData(strDataIn, out strDataOut, intWait, 0);
+        }//End of GetSerialData
+
+        //Send a request to the reader, wait intWait ms, then take what came back.
+        //intRetry: extra waits of intWait ms while nothing has come back yet.
+        private bool GetSerialData(string strDataIn, out string strDataOut, int intWait, int intRetry)
+        {
+            strDataOut = "";
+
+            if (serialPort1.IsOpen == false)
+            {
+                ShowMwssage(clsDefine.STR_ERR_SERIAL_OPENFIRST, 1);
+                return false;
+            }
+
+            try
+            {
+                serialPort1.Write(strDataIn);
+                Thread.Sleep(intWait);
+
+                for (; intRetry > 0 && serialPort1.BytesToRead == 0; intRetry--) Thread.Sleep(intWait);
+
+                //ReadExisting waits for data when none has come, so it is only called when there is some
+                if (serialPort1.BytesToRead > 0) strDataOut = serialPort1.ReadExisting();
+            }
+            catch
+            {
+                ShowMwssage(clsDefine.STR_ERR_SERIAL_DATA, 1);
+                return false;
+            }
+
+            return true;
+        }//End of GetSerialData
 
 	}//End of Class Form_TRF7960
 
