@@ -694,9 +694,9 @@ namespace PellaRex
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
                         ShowMwssage(TmpStrX, 1);
-                        // Strips '[', the two characters after it, and the closing ']'. This needs
-                        // a field of at least 4 characters, or Substring throws.
-                        TmpStrX = TmpStrX.Substring(3, TmpStrX.Length - 4);
+                        // Strips '[', the two characters after it, and the closing ']'. A shorter
+                        // field, such as "[]" when no tag answers, is kept and shows no data.
+                        if (TmpStrX.Length >= 4) TmpStrX = TmpStrX.Substring(3, TmpStrX.Length - 4);
                         if (TmpStrX.Length > 10)
                         {
                             Str1 = "";
@@ -784,8 +784,8 @@ namespace PellaRex
                         }
                     }
 
-                    // The high digit is counted only when it is '0'-'9'. "1A" gives 16 + 10 = 26.
-                    if ((UnTemp[0] > 0x2F) && (UnTemp[0] < 0x3A)) TmpFistBlock = Convert.ToInt16(txtBxTM_FistBok.Text.Substring(0, 1)) * 16;
+                    // The high digit is taken as hex, '0'-'9' or 'A'-'F'. "1A" gives 16 + 10 = 26.
+                    TmpFistBlock = Convert.ToInt16(txtBxTM_FistBok.Text.Substring(0, 1), 16) * 16;
 
                     // The low digit is taken numerically if it is a decimal digit, otherwise
                     // through the letter table below.
@@ -928,10 +928,10 @@ namespace PellaRex
                 {
                     TmpLocX = 0;
                     // Rebuilds the two-character block number: the high part from /16 and the low
-                    // nibble from %16. 26 gives "1" and "A".
+                    // nibble from %16, each as one hex digit. 26 gives "1" and "A".
                     TmpLocX = TmpFistBlock / 16;
 
-                    Str2 = TmpLocX.ToString();
+                    Str2 = TmpLocX.ToString("X");
 
                     TmpLocX = TmpFistBlock % 16;
                     if (TmpLocX < 10) Str3 = TmpLocX.ToString();

@@ -106,6 +106,10 @@ namespace PellaRex.Tests
             ui.Type("txtBxTM_NumBok", "02");
             ui.Execute("radioBtTM_Comm5");
             Assert.Equal("23222120" + "27262524" + "2B2A2928", Data);
+
+            // No tag answers a request addressed to an unknown UID: its empty field shows no data.
+            Assert.Contains("[]", ToTag("E007000000000000", "radioBtTM_Comm5"));
+            Assert.Equal("", Data);
         }
 
         [Fact]
@@ -119,6 +123,12 @@ namespace PellaRex.Tests
             Assert.Equal(new[] { "--> 010F0003041800210CDDCCBBAA0000", "--> 010F0003041800210D443322110000" },
                 lines.Where(l => l.StartsWith("-->")));
             Assert.Equal(2, lines.Count(l => l == "[00]"));
+
+            // A first block whose high digit is a letter is sent as typed.
+            ui.Type("txtBxTM_FistBok", "A0");
+            ui.Type("txtBxTM_NumBok", "00");
+            ui.Type("txtBxTM_Data", "11223344");
+            Assert.Contains("--> 010F000304180021A0443322110000", ui.Execute("radioBtTM_Comm6"));
         }
 
         [Fact]
