@@ -41,10 +41,10 @@ namespace PellaRex
         }//End of Form_TRF7960
 
         //Append one line to the log box
-        private void ShowMwssage(string strMsg, int intType)
+        private void ShowMessage(string strMsg, int intType)
         {
             txtBxMsg.AppendText(strMsg + Environment.NewLine);
-        }//End of ShowMwssage
+        }//End of ShowMessage
 
         //Open the port named in the port box, or close it when it is open
         private void btnComOpen_Click(object sender, EventArgs e)
@@ -64,7 +64,7 @@ namespace PellaRex
             }
             catch (Exception ex)
             {
-                ShowMwssage(cboComPort.Text + " : " + ex.Message, 1);
+                ShowMessage(cboComPort.Text + " : " + ex.Message, 1);
             }
         }//End of btnComOpen_Click
 
@@ -81,7 +81,7 @@ namespace PellaRex
 
             if (serialPort1.IsOpen == false)
             {
-                ShowMwssage(clsDefine.STR_ERR_SERIAL_OPENFIRST, 1);
+                ShowMessage(clsDefine.STR_ERR_SERIAL_OPENFIRST, 1);
                 return false;
             }
 
@@ -97,7 +97,7 @@ namespace PellaRex
             }
             catch
             {
-                ShowMwssage(clsDefine.STR_ERR_SERIAL_DATA, 1);
+                ShowMessage(clsDefine.STR_ERR_SERIAL_DATA, 1);
                 return false;
             }
 

@@ -66,13 +66,13 @@ namespace PellaRex
                         // IndexOutOfRange, and the catch below reports that as the same AFI error.
                         if (((UnTemp[0] < 0x30 || UnTemp[0] > 0x39) && (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)) || ((UnTemp[1] < 0x30 || UnTemp[1] > 0x39) && (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)))
                         {
-                            ShowMwssage("AFI ERR ~~ ", 1);
+                            ShowMessage("AFI ERR ~~ ", 1);
                             return;
                         }
                     }
                     catch
                     {
-                        ShowMwssage("AFI ERR ~~ ", 1);
+                        ShowMessage("AFI ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -85,7 +85,7 @@ namespace PellaRex
                 // box is ticked.
                 gg = new string[8] { "01", Len, "00030414", TmpLenA.ToString(), TmpLenB.ToString(), "01", TmpStr2, "000000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
                 {
@@ -112,7 +112,7 @@ namespace PellaRex
                     // nothing is logged here.
                     if (UnTemp[i] == 0x0D)
                     {
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -132,7 +132,7 @@ namespace PellaRex
 
                         TmpStrX = "";
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         // Only fields longer than 20 characters hold a UID. Shorter ones, such as
                         // empty slots, are logged but still advance the slot counter TmpCount2.
@@ -209,7 +209,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -226,7 +226,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -234,7 +234,7 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -242,7 +242,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
@@ -250,7 +250,7 @@ namespace PellaRex
                 // not addressed.
                 gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "20", UID, txtBxTM_FistBok.Text, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
                 {
@@ -269,7 +269,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -283,7 +283,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         // Fields of 10 characters or fewer carry no block data and are only
                         // logged.
@@ -336,7 +336,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -350,7 +350,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -358,14 +358,14 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
@@ -375,7 +375,7 @@ namespace PellaRex
                     // are checked.
                     if (txtBxTM_Data.Text.Length != 8)
                     {
-                        ShowMwssage("Data Length ERR ~~ ", 1);
+                        ShowMessage("Data Length ERR ~~ ", 1);
                         return;
                     }
 
@@ -387,7 +387,7 @@ namespace PellaRex
                         {
                             if (UnTemp[i] < 0x41 || UnTemp[i] > 0x46)
                             {
-                                ShowMwssage("Data ERR ~~ ", 1);
+                                ShowMessage("Data ERR ~~ ", 1);
                                 return;
                             }
                         }
@@ -396,7 +396,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("Data ERR ~~ ", 1);
+                    ShowMessage("Data ERR ~~ ", 1);
                     return;
                 }
 
@@ -408,7 +408,7 @@ namespace PellaRex
 
                 gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, txtBxTM_FistBok.Text, Str1, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 // Uses a shorter wait value than the read commands.
                 if (GetSerialData(TmpStr1, out Instring, 70) == false)
@@ -428,7 +428,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -442,7 +442,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
                         // The write reply is only logged; nothing is put back into the data box.
                         TmpLocX = 0;
                     }
@@ -482,7 +482,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -496,7 +496,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -504,21 +504,21 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
 
                 gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "22", UID, txtBxTM_FistBok.Text, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 // This block and several later ones return silently when GetSerialData fails,
@@ -539,7 +539,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -553,7 +553,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         TmpLocX = 0;
                     }
@@ -594,7 +594,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -608,7 +608,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -616,14 +616,14 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
@@ -636,7 +636,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("Number of Block ERR ~~ ", 1);
+                            ShowMessage("Number of Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -644,20 +644,20 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("Number of Block ERR ~~ ", 1);
+                            ShowMessage("Number of Block ERR ~~ ", 1);
                             return;
                         }
                     }
                 }
                 catch
                 {
-                    ShowMwssage("Number of Block ERR ~~ ", 1);
+                    ShowMessage("Number of Block ERR ~~ ", 1);
                     return;
                 }
 
                 gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "23", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 // This call passes a longer wait and an extra argument, unlike the single-block
                 // commands.
@@ -678,7 +678,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -693,7 +693,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
                         // Strips '[', the two characters after it, and the closing ']'. A shorter
                         // field, such as "[]" when no tag answers, is kept and shows no data.
                         if (TmpStrX.Length >= 4) TmpStrX = TmpStrX.Substring(3, TmpStrX.Length - 4);
@@ -756,7 +756,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -771,7 +771,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -779,7 +779,7 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -821,7 +821,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
@@ -833,7 +833,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("Number of Block ERR ~~ ", 1);
+                            ShowMessage("Number of Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -841,7 +841,7 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("Number of Block ERR ~~ ", 1);
+                            ShowMessage("Number of Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -886,7 +886,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("Number of Block ERR ~~ ", 1);
+                    ShowMessage("Number of Block ERR ~~ ", 1);
                     return;
                 }
 
@@ -896,7 +896,7 @@ namespace PellaRex
                     // characters.
                     if (txtBxTM_Data.Text.Length != (8 * TmpBlockNum))
                     {
-                        ShowMwssage("Data Length ERR ~~ ", 1);
+                        ShowMessage("Data Length ERR ~~ ", 1);
                         return;
                     }
 
@@ -908,7 +908,7 @@ namespace PellaRex
                         {
                             if (UnTemp[i] < 0x41 || UnTemp[i] > 0x46)
                             {
-                                ShowMwssage("Data ERR ~~ ", 1);
+                                ShowMessage("Data ERR ~~ ", 1);
                                 return;
                             }
                         }
@@ -917,7 +917,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("Data ERR ~~ ", 1);
+                    ShowMessage("Data ERR ~~ ", 1);
                     return;
                 }
 
@@ -969,7 +969,7 @@ namespace PellaRex
                     // Str3.
                     gg = new string[11] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, Str2, Str3, Str1, "0000" };
                     TmpStr1 = string.Concat(gg);
-                    ShowMwssage("--> " + TmpStr1, 0);
+                    ShowMessage("--> " + TmpStr1, 0);
 
                     if (GetSerialData(TmpStr1, out Instring, 100) == false)
                     {
@@ -988,7 +988,7 @@ namespace PellaRex
                         if (UnTemp[i] == 0x0D)
                         {
                             ///此行為Demo 用
-                            ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                            ShowMessage("<-- " + Instring.Substring(0, i), 1);
                             break;
                         }
                     }
@@ -1002,7 +1002,7 @@ namespace PellaRex
                             TmpStrX = "";
 
                             TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                            ShowMwssage(TmpStrX, 1);
+                            ShowMessage(TmpStrX, 1);
                             TmpLocX = 0;
                         }
                     }
@@ -1047,7 +1047,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1056,7 +1056,7 @@ namespace PellaRex
                 // Flags, command and optional UID only.
                 gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "02", UID, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
@@ -1076,7 +1076,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -1090,7 +1090,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         if (TmpStrX.Length > 10)
                         {
@@ -1140,7 +1140,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1149,7 +1149,7 @@ namespace PellaRex
                 // Same frame shape as the block above, with a different command byte.
                 gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "25", UID, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
@@ -1170,7 +1170,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -1184,7 +1184,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
 
                         if (TmpStrX.Length > 10)
@@ -1230,7 +1230,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1240,7 +1240,7 @@ namespace PellaRex
                 // Same frame shape again, with another command byte.
                 gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "26", UID, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
                 {
@@ -1259,7 +1259,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -1273,7 +1273,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
 
                         if (TmpStrX.Length > 10)
@@ -1323,7 +1323,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
 
@@ -1340,7 +1340,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("AFI ERR ~~ ", 1);
+                            ShowMessage("AFI ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -1348,7 +1348,7 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("AFI ERR ~~ ", 1);
+                            ShowMessage("AFI ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -1356,7 +1356,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("AFI ERR ~~ ", 1);
+                    ShowMessage("AFI ERR ~~ ", 1);
                     return;
                 }
 
@@ -1364,7 +1364,7 @@ namespace PellaRex
                 // The AFI text is sent as typed after the UID.
                 gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "27", UID, txtBxTM_AFI.Text, "0000" };
                 TmpStr1 = String.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
@@ -1380,7 +1380,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -1394,7 +1394,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         if (TmpStrX.Length > 10)
                         {
@@ -1440,7 +1440,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1449,7 +1449,7 @@ namespace PellaRex
                 // No parameter byte; the length is 0x0A, or 0x12 with the UID.
                 gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "28", UID, "0000" };
                 TmpStr1 = String.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
 
@@ -1464,7 +1464,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -1478,7 +1478,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         if (TmpStrX.Length > 10)
                         {
@@ -1526,7 +1526,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1542,7 +1542,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("DSFID ERR ~~ ", 1);
+                            ShowMessage("DSFID ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -1550,7 +1550,7 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("DSFID ERR ~~ ", 1);
+                            ShowMessage("DSFID ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -1558,7 +1558,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("DSFID ERR ~~ ", 1);
+                    ShowMessage("DSFID ERR ~~ ", 1);
                     return;
                 }
 
@@ -1566,7 +1566,7 @@ namespace PellaRex
                 // The DSFID text is sent as typed after the UID.
                 gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "29", UID, txtBxTM_DSFID.Text, "0000" };
                 TmpStr1 = String.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
@@ -1582,7 +1582,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -1596,7 +1596,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
 
                         if (TmpStrX.Length > 10)
@@ -1644,7 +1644,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1653,7 +1653,7 @@ namespace PellaRex
                 // No parameter; the reply is displayed like a 4-byte value.
                 gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2A", UID, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
@@ -1671,7 +1671,7 @@ namespace PellaRex
                     {
 
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
 
                         break;
                     }
@@ -1686,7 +1686,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
 
                         if (TmpStrX.Length > 10)
@@ -1734,7 +1734,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1743,7 +1743,7 @@ namespace PellaRex
                 // No parameter; the reply is only logged.
                 gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2B", UID, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
@@ -1761,7 +1761,7 @@ namespace PellaRex
                     {
 
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
 
                         break;
                     }
@@ -1776,7 +1776,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         TmpLocX = 0;
                     }
@@ -1819,7 +1819,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1833,7 +1833,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -1841,14 +1841,14 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
@@ -1860,7 +1860,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("Number of Block ERR ~~ ", 1);
+                            ShowMessage("Number of Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -1868,21 +1868,21 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("Number of Block ERR ~~ ", 1);
+                            ShowMessage("Number of Block ERR ~~ ", 1);
                             return;
                         }
                     }
                 }
                 catch
                 {
-                    ShowMwssage("Number of Block ERR ~~ ", 1);
+                    ShowMessage("Number of Block ERR ~~ ", 1);
                     return;
                 }
 
                 // The reply to this command is only logged, not decoded into the data box.
                 gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2C", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
@@ -1899,7 +1899,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -1913,7 +1913,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         TmpLocX = 0;
                     }
@@ -1955,7 +1955,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -1969,7 +1969,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -1977,14 +1977,14 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
@@ -1993,7 +1993,7 @@ namespace PellaRex
                     // Needs exactly 16 hex characters, which is two 4-byte halves.
                     if (txtBxTM_Data.Text.Length != 16)
                     {
-                        ShowMwssage("Data Length ERR ~~ ", 1);
+                        ShowMessage("Data Length ERR ~~ ", 1);
                         return;
                     }
 
@@ -2005,7 +2005,7 @@ namespace PellaRex
                         {
                             if (UnTemp[i] < 0x41 || UnTemp[i] > 0x46)
                             {
-                                ShowMwssage("Data ERR ~~ ", 1);
+                                ShowMessage("Data ERR ~~ ", 1);
                                 return;
                             }
                         }
@@ -2014,7 +2014,7 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("Data ERR ~~ ", 1);
+                    ShowMessage("Data ERR ~~ ", 1);
                     return;
                 }
 
@@ -2029,7 +2029,7 @@ namespace PellaRex
                 // frames.
                 gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A207", UID, txtBxTM_FistBok.Text, Str1, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
 
@@ -2044,7 +2044,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -2058,7 +2058,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         TmpLocX = 0;
                     }
@@ -2098,7 +2098,7 @@ namespace PellaRex
                     }
                     catch
                     {
-                        ShowMwssage("UID ERR ~~ ", 1);
+                        ShowMessage("UID ERR ~~ ", 1);
                         return;
                     }
                 }
@@ -2113,7 +2113,7 @@ namespace PellaRex
                     {
                         if (UnTemp[0] < 0x41 || UnTemp[0] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -2121,7 +2121,7 @@ namespace PellaRex
                     {
                         if (UnTemp[1] < 0x41 || UnTemp[1] > 0x46)
                         {
-                            ShowMwssage("(First) Block ERR ~~ ", 1);
+                            ShowMessage("(First) Block ERR ~~ ", 1);
                             return;
                         }
                     }
@@ -2129,14 +2129,14 @@ namespace PellaRex
                 }
                 catch
                 {
-                    ShowMwssage("(First) Block ERR ~~ ", 1);
+                    ShowMessage("(First) Block ERR ~~ ", 1);
                     return;
                 }
 
                 // The reply is only logged; nothing is written into the data box.
                 gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A307", UID, txtBxTM_FistBok.Text, "0000" };
                 TmpStr1 = string.Concat(gg);
-                ShowMwssage("--> " + TmpStr1, 0);
+                ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
 
@@ -2151,7 +2151,7 @@ namespace PellaRex
                     if (UnTemp[i] == 0x0D)
                     {
                         ///此行為Demo 用
-                        ShowMwssage("<-- " + Instring.Substring(0, i), 1);
+                        ShowMessage("<-- " + Instring.Substring(0, i), 1);
                         break;
                     }
                 }
@@ -2165,7 +2165,7 @@ namespace PellaRex
                         TmpStrX = "";
 
                         TmpStrX = Instring.Substring(TmpLoc, TmpLocX - TmpLoc + 1);
-                        ShowMwssage(TmpStrX, 1);
+                        ShowMessage(TmpStrX, 1);
 
                         TmpLocX = 0;
                     }
