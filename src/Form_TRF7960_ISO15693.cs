@@ -25,7 +25,7 @@ namespace PellaRex
             int TmpFistBlock, TmpBlockNum;
             int TmpCount1, TmpCount2;
             char[] UnTemp;
-            string[] gg;
+            string[] StrParts;
 
 
             /// ---------------------------------------------
@@ -83,8 +83,8 @@ namespace PellaRex
                 // one. Each stays between 0 and 7, so each ToString gives one character. For
                 // example, TmpLenA 2 with TmpLenB 6 gives "26". TmpStr2 is empty unless the AFI
                 // box is ticked.
-                gg = new string[8] { "01", Len, "00030414", TmpLenA.ToString(), TmpLenB.ToString(), "01", TmpStr2, "000000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[8] { "01", Len, "00030414", TmpLenA.ToString(), TmpLenB.ToString(), "01", TmpStr2, "000000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
@@ -146,8 +146,8 @@ namespace PellaRex
                             // Reverses the byte order for display. "1122334455667788" becomes
                             // "8877665544332211". The request blocks below apply the same swap,
                             // which turns a displayed UID back into reply order.
-                            gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                            UID = string.Concat(gg);
+                            StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                            UID = string.Concat(StrParts);
                             dgdTM_UID.Rows.Add(1);
                             // Column 0 holds the slot index within the reply (TmpCount2).
                             // TmpByteNum counts only the rows actually added, so it is the grid
@@ -198,8 +198,8 @@ namespace PellaRex
                         // 16 characters are used.
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         // Adding 2 sets the addressed bit in the high nibble. The UID adds 8
                         // bytes, so the length goes from 0x0B to 0x13.
@@ -248,8 +248,8 @@ namespace PellaRex
 
                 // The block number text is sent as typed, right after the UID, which is empty when
                 // not addressed.
-                gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "20", UID, txtBxTM_FistBok.Text, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "20", UID, txtBxTM_FistBok.Text, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
@@ -328,8 +328,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
                         Len = "17";
@@ -406,8 +406,8 @@ namespace PellaRex
                 Str1 = Str1.Substring(6, 2) + Str1.Substring(4, 2) + Str1.Substring(2, 2) + Str1.Substring(0, 2);
 
 
-                gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, txtBxTM_FistBok.Text, Str1, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, txtBxTM_FistBok.Text, Str1, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 // Uses a shorter wait value than the read commands.
@@ -473,8 +473,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -516,8 +516,8 @@ namespace PellaRex
                 }
 
 
-                gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "22", UID, txtBxTM_FistBok.Text, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "22", UID, txtBxTM_FistBok.Text, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -586,8 +586,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
                         Len = "14";
@@ -655,8 +655,8 @@ namespace PellaRex
                     return;
                 }
 
-                gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "23", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "23", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 // This call passes a longer wait and an extra argument, unlike the single-block
@@ -747,8 +747,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -967,8 +967,8 @@ namespace PellaRex
 
                     // Same frame as the single write, with the block number split into Str2 and
                     // Str3.
-                    gg = new string[11] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, Str2, Str3, Str1, "0000" };
-                    TmpStr1 = string.Concat(gg);
+                    StrParts = new string[11] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, Str2, Str3, Str1, "0000" };
+                    TmpStr1 = string.Concat(StrParts);
                     ShowMessage("--> " + TmpStr1, 0);
 
                     if (GetSerialData(TmpStr1, out Instring, 100) == false)
@@ -1038,8 +1038,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1054,8 +1054,8 @@ namespace PellaRex
                 if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
 
                 // Flags, command and optional UID only.
-                gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "02", UID, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "02", UID, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -1131,8 +1131,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1147,8 +1147,8 @@ namespace PellaRex
                 if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
 
                 // Same frame shape as the block above, with a different command byte.
-                gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "25", UID, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "25", UID, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -1221,8 +1221,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1238,8 +1238,8 @@ namespace PellaRex
 
 
                 // Same frame shape again, with another command byte.
-                gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "26", UID, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "26", UID, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false)
@@ -1313,8 +1313,8 @@ namespace PellaRex
 
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1362,8 +1362,8 @@ namespace PellaRex
 
 
                 // The AFI text is sent as typed after the UID.
-                gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "27", UID, txtBxTM_AFI.Text, "0000" };
-                TmpStr1 = String.Concat(gg);
+                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "27", UID, txtBxTM_AFI.Text, "0000" };
+                TmpStr1 = String.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -1431,8 +1431,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1447,8 +1447,8 @@ namespace PellaRex
                 if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
 
                 // No parameter byte; the length is 0x0A, or 0x12 with the UID.
-                gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "28", UID, "0000" };
-                TmpStr1 = String.Concat(gg);
+                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "28", UID, "0000" };
+                TmpStr1 = String.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
@@ -1517,8 +1517,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1564,8 +1564,8 @@ namespace PellaRex
 
 
                 // The DSFID text is sent as typed after the UID.
-                gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "29", UID, txtBxTM_DSFID.Text, "0000" };
-                TmpStr1 = String.Concat(gg);
+                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "29", UID, txtBxTM_DSFID.Text, "0000" };
+                TmpStr1 = String.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -1635,8 +1635,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1651,8 +1651,8 @@ namespace PellaRex
                 if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
 
                 // No parameter; the reply is displayed like a 4-byte value.
-                gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2A", UID, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2A", UID, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -1725,8 +1725,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1741,8 +1741,8 @@ namespace PellaRex
                 if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
 
                 // No parameter; the reply is only logged.
-                gg = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2B", UID, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2B", UID, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -1810,8 +1810,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -1880,8 +1880,8 @@ namespace PellaRex
                 }
 
                 // The reply to this command is only logged, not decoded into the data box.
-                gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2C", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2C", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
 
@@ -1946,8 +1946,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -2022,13 +2022,13 @@ namespace PellaRex
 
                 // Reverses each 4-byte half on its own, keeping the halves in place.
                 // "1122334455667788" becomes "4433221188776655".
-                gg = new string[8] { Str1.Substring(6, 2), Str1.Substring(4, 2), Str1.Substring(2, 2), Str1.Substring(0, 2), Str1.Substring(14, 2), Str1.Substring(12, 2), Str1.Substring(10, 2), Str1.Substring(8, 2) };
-                Str1 = String.Concat(gg);
+                StrParts = new string[8] { Str1.Substring(6, 2), Str1.Substring(4, 2), Str1.Substring(2, 2), Str1.Substring(0, 2), Str1.Substring(14, 2), Str1.Substring(12, 2), Str1.Substring(10, 2), Str1.Substring(8, 2) };
+                Str1 = String.Concat(StrParts);
 
                 // The two-byte code "A207" sits where the one-byte command goes in the other
                 // frames.
-                gg = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A207", UID, txtBxTM_FistBok.Text, Str1, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A207", UID, txtBxTM_FistBok.Text, Str1, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
@@ -2089,8 +2089,8 @@ namespace PellaRex
                     {
                         UID = cboUID_15693.Text;
 
-                        gg = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
-                        UID = string.Concat(gg);
+                        StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
+                        UID = string.Concat(StrParts);
 
                         TmpLenA += 2;
 
@@ -2134,8 +2134,8 @@ namespace PellaRex
                 }
 
                 // The reply is only logged; nothing is written into the data box.
-                gg = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A307", UID, txtBxTM_FistBok.Text, "0000" };
-                TmpStr1 = string.Concat(gg);
+                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A307", UID, txtBxTM_FistBok.Text, "0000" };
+                TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
                 if (GetSerialData(TmpStr1, out Instring, 100) == false) return;
