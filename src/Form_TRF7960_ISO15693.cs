@@ -18,7 +18,7 @@ namespace PellaRex
         {
             string UID = "";
             string TmpStr1, Len, TmpStr2;
-            int i, TmpLenA, TmpLenB, TmpLoc, TmpLocX;
+            int i, TmpFlagHigh, TmpFlagLow, TmpLoc, TmpLocX;
             string Str1, Str2, Str3;
             int TmpByteNum;
             string TmpStrX;
@@ -37,20 +37,20 @@ namespace PellaRex
                 Len = "0B";
                 TmpStr2 = "";
 
-                TmpLenA = 0;
+                TmpFlagHigh = 0;
                 // Inventory starts the low nibble at 4, unlike the other commands, so this nibble
                 // here ranges from 4 to 7.
-                TmpLenB = 4;
+                TmpFlagLow = 4;
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB += 1;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow += 1;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
 
-                if (checBxTM_TagFlag4.Checked == true) TmpLenA += 2;
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag4.Checked == true) TmpFlagHigh += 2;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 if (checBxTM_TagFlag3.Checked == true)
                 {
-                    TmpLenA += 1;
+                    TmpFlagHigh += 1;
 
                     // An AFI adds one byte (two hex characters) to the request, so the length goes
                     // from 0x0B to 0x0C.
@@ -79,11 +79,11 @@ namespace PellaRex
 
 
                 // Request layout: "01", length, a fixed header, then the flags byte. The flags
-                // byte is two decimal digits, TmpLenA as the high nibble and TmpLenB as the low
-                // one. Each stays between 0 and 7, so each ToString gives one character. For
-                // example, TmpLenA 2 with TmpLenB 6 gives "26". TmpStr2 is empty unless the AFI
-                // box is ticked.
-                StrParts = new string[8] { "01", Len, "00030414", TmpLenA.ToString(), TmpLenB.ToString(), "01", TmpStr2, "000000" };
+                // byte is two decimal digits, TmpFlagHigh as the high nibble and TmpFlagLow as the
+                // low one. Each stays between 0 and 7, so each ToString gives one character. For
+                // example, TmpFlagHigh 2 with TmpFlagLow 6 gives "26". TmpStr2 is empty unless the
+                // AFI box is ticked.
+                StrParts = new string[8] { "01", Len, "00030414", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "01", TmpStr2, "000000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -180,14 +180,14 @@ namespace PellaRex
                 TmpStr1 = "";
                 Len = "0B";
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
                 UID = "";
 
                 // Same flag packing as the inventory block, except the low nibble starts at 0.
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -203,7 +203,7 @@ namespace PellaRex
 
                         // Adding 2 sets the addressed bit in the high nibble. The UID adds 8
                         // bytes, so the length goes from 0x0B to 0x13.
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "13";
                     }
@@ -213,7 +213,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
 
                 try
@@ -248,7 +248,7 @@ namespace PellaRex
 
                 // The block number text is sent as typed, right after the UID, which is empty when
                 // not addressed.
-                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "20", UID, txtBxTM_FistBok.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "20", UID, txtBxTM_FistBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -313,14 +313,14 @@ namespace PellaRex
 
                 Str1 = "";
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -331,7 +331,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
                         Len = "17";
                     }
                     catch
@@ -340,7 +340,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 try
                 {
@@ -406,7 +406,7 @@ namespace PellaRex
                 Str1 = Str1.Substring(6, 2) + Str1.Substring(4, 2) + Str1.Substring(2, 2) + Str1.Substring(0, 2);
 
 
-                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, txtBxTM_FistBok.Text, Str1, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "21", UID, txtBxTM_FistBok.Text, Str1, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -458,14 +458,14 @@ namespace PellaRex
                 Len = "0B";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -476,7 +476,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "13";
                     }
@@ -486,7 +486,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 try
                 {
@@ -516,7 +516,7 @@ namespace PellaRex
                 }
 
 
-                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "22", UID, txtBxTM_FistBok.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "22", UID, txtBxTM_FistBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -571,14 +571,14 @@ namespace PellaRex
                 Len = "0C";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -589,7 +589,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
                         Len = "14";
                     }
                     catch
@@ -598,7 +598,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 try
                 {
@@ -655,7 +655,7 @@ namespace PellaRex
                     return;
                 }
 
-                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "23", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "23", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -727,8 +727,8 @@ namespace PellaRex
                 Str2 = "";
                 Str3 = "";
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 // This command has no multi-write request. It sends one single-block write per
                 // block, so the start block and count are parsed into integers here.
@@ -737,9 +737,9 @@ namespace PellaRex
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -750,7 +750,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "17";
                     }
@@ -760,7 +760,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
 
                 try
@@ -967,7 +967,7 @@ namespace PellaRex
 
                     // Same frame as the single write, with the block number split into Str2 and
                     // Str3.
-                    StrParts = new string[11] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "21", UID, Str2, Str3, Str1, "0000" };
+                    StrParts = new string[11] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "21", UID, Str2, Str3, Str1, "0000" };
                     TmpStr1 = string.Concat(StrParts);
                     ShowMessage("--> " + TmpStr1, 0);
 
@@ -1023,14 +1023,14 @@ namespace PellaRex
                 Len = "0A";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1041,7 +1041,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "12";
                     }
@@ -1051,10 +1051,10 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 // Flags, command and optional UID only.
-                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "02", UID, "0000" };
+                StrParts = new string[8] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "02", UID, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1116,14 +1116,14 @@ namespace PellaRex
                 Len = "0A";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1134,7 +1134,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "12";
                     }
@@ -1144,10 +1144,10 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 // Same frame shape as the block above, with a different command byte.
-                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "25", UID, "0000" };
+                StrParts = new string[8] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "25", UID, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1206,14 +1206,14 @@ namespace PellaRex
                 Len = "0A";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1224,7 +1224,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "12";
                     }
@@ -1234,11 +1234,11 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
 
                 // Same frame shape again, with another command byte.
-                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "26", UID, "0000" };
+                StrParts = new string[8] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "26", UID, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1297,14 +1297,14 @@ namespace PellaRex
                 Len = "0B";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1316,7 +1316,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "13";
 
@@ -1328,7 +1328,7 @@ namespace PellaRex
                     }
 
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 try
                 {
@@ -1362,7 +1362,7 @@ namespace PellaRex
 
 
                 // The AFI text is sent as typed after the UID.
-                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "27", UID, txtBxTM_AFI.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "27", UID, txtBxTM_AFI.Text, "0000" };
                 TmpStr1 = String.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1416,14 +1416,14 @@ namespace PellaRex
                 Len = "0A";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1434,7 +1434,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "12";
                     }
@@ -1444,10 +1444,10 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 // No parameter byte; the length is 0x0A, or 0x12 with the UID.
-                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "28", UID, "0000" };
+                StrParts = new string[8] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "28", UID, "0000" };
                 TmpStr1 = String.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1502,14 +1502,14 @@ namespace PellaRex
                 Len = "0B";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1520,7 +1520,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "13";
                     }
@@ -1530,7 +1530,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 try
                 {
@@ -1564,7 +1564,7 @@ namespace PellaRex
 
 
                 // The DSFID text is sent as typed after the UID.
-                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "29", UID, txtBxTM_DSFID.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "29", UID, txtBxTM_DSFID.Text, "0000" };
                 TmpStr1 = String.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1619,14 +1619,14 @@ namespace PellaRex
                 Len = "0A";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1638,7 +1638,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "12";
                     }
@@ -1648,10 +1648,10 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 // No parameter; the reply is displayed like a 4-byte value.
-                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2A", UID, "0000" };
+                StrParts = new string[8] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "2A", UID, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1710,14 +1710,14 @@ namespace PellaRex
                 Len = "0A";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1728,7 +1728,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "12";
                     }
@@ -1738,10 +1738,10 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 // No parameter; the reply is only logged.
-                StrParts = new string[8] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2B", UID, "0000" };
+                StrParts = new string[8] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "2B", UID, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1795,14 +1795,14 @@ namespace PellaRex
                 Len = "0C";
 
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1813,7 +1813,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "14";
                     }
@@ -1823,7 +1823,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 try
                 {
@@ -1880,7 +1880,7 @@ namespace PellaRex
                 }
 
                 // The reply to this command is only logged, not decoded into the data box.
-                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "2C", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "2C", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1931,14 +1931,14 @@ namespace PellaRex
                 Len = "14";
                 Str1 = "";
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
 
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -1949,7 +1949,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "1C";
                     }
@@ -1959,7 +1959,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
                 try
                 {
@@ -2027,7 +2027,7 @@ namespace PellaRex
 
                 // The two-byte code "A207" sits where the one-byte command goes in the other
                 // frames.
-                StrParts = new string[10] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A207", UID, txtBxTM_FistBok.Text, Str1, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "A207", UID, txtBxTM_FistBok.Text, Str1, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -2075,13 +2075,13 @@ namespace PellaRex
                 // addressed.
                 Len = "0C";
 
-                TmpLenA = 0;
-                TmpLenB = 0;
+                TmpFlagHigh = 0;
+                TmpFlagLow = 0;
                 UID = "";
 
-                if (checBxTM_TagFlag1.Checked == true) TmpLenB++;
-                if (checBxTM_TagFlag2.Checked == true) TmpLenB += 2;
-                if (checBxTM_TagFlag3.Checked == true) TmpLenA++;
+                if (checBxTM_TagFlag1.Checked == true) TmpFlagLow++;
+                if (checBxTM_TagFlag2.Checked == true) TmpFlagLow += 2;
+                if (checBxTM_TagFlag3.Checked == true) TmpFlagHigh++;
 
                 if (checBxTM_TagFlag4.Checked == true)
                 {
@@ -2092,7 +2092,7 @@ namespace PellaRex
                         StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                         UID = string.Concat(StrParts);
 
-                        TmpLenA += 2;
+                        TmpFlagHigh += 2;
 
                         Len = "14";
                     }
@@ -2102,7 +2102,7 @@ namespace PellaRex
                         return;
                     }
                 }
-                if (checBxTM_TagFlag5.Checked == true) TmpLenA += 4;
+                if (checBxTM_TagFlag5.Checked == true) TmpFlagHigh += 4;
 
 
                 try
@@ -2134,7 +2134,7 @@ namespace PellaRex
                 }
 
                 // The reply is only logged; nothing is written into the data box.
-                StrParts = new string[9] { "01", Len, "00030418", TmpLenA.ToString(), TmpLenB.ToString(), "A307", UID, txtBxTM_FistBok.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "A307", UID, txtBxTM_FistBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
