@@ -60,8 +60,8 @@ namespace PellaRex
             this.txtBxTM_AFI = new System.Windows.Forms.TextBox();
             this.lblTM_DSFID = new System.Windows.Forms.Label();
             this.txtBxTM_DSFID = new System.Windows.Forms.TextBox();
-            this.lblTM_FistBok = new System.Windows.Forms.Label();
-            this.txtBxTM_FistBok = new System.Windows.Forms.TextBox();
+            this.lblTM_FirstBok = new System.Windows.Forms.Label();
+            this.txtBxTM_FirstBok = new System.Windows.Forms.TextBox();
             this.lblTM_NumBok = new System.Windows.Forms.Label();
             this.txtBxTM_NumBok = new System.Windows.Forms.TextBox();
             this.lblTM_Data = new System.Windows.Forms.Label();
@@ -378,21 +378,21 @@ namespace PellaRex
             this.txtBxTM_DSFID.Size = new System.Drawing.Size(40, 20);
             this.txtBxTM_DSFID.TabIndex = 8;
             // 
-            // lblTM_FistBok
+            // lblTM_FirstBok
             // 
-            this.lblTM_FistBok.AutoSize = true;
-            this.lblTM_FistBok.Location = new System.Drawing.Point(325, 259);
-            this.lblTM_FistBok.Name = "lblTM_FistBok";
-            this.lblTM_FistBok.Size = new System.Drawing.Size(100, 13);
-            this.lblTM_FistBok.TabIndex = 9;
-            this.lblTM_FistBok.Text = "First block";
+            this.lblTM_FirstBok.AutoSize = true;
+            this.lblTM_FirstBok.Location = new System.Drawing.Point(325, 259);
+            this.lblTM_FirstBok.Name = "lblTM_FirstBok";
+            this.lblTM_FirstBok.Size = new System.Drawing.Size(100, 13);
+            this.lblTM_FirstBok.TabIndex = 9;
+            this.lblTM_FirstBok.Text = "First block";
             // 
-            // txtBxTM_FistBok
+            // txtBxTM_FirstBok
             // 
-            this.txtBxTM_FistBok.Location = new System.Drawing.Point(445, 256);
-            this.txtBxTM_FistBok.Name = "txtBxTM_FistBok";
-            this.txtBxTM_FistBok.Size = new System.Drawing.Size(40, 20);
-            this.txtBxTM_FistBok.TabIndex = 10;
+            this.txtBxTM_FirstBok.Location = new System.Drawing.Point(445, 256);
+            this.txtBxTM_FirstBok.Name = "txtBxTM_FirstBok";
+            this.txtBxTM_FirstBok.Size = new System.Drawing.Size(40, 20);
+            this.txtBxTM_FirstBok.TabIndex = 10;
             // 
             // lblTM_NumBok
             // 
@@ -520,8 +520,8 @@ namespace PellaRex
             this.Controls.Add(this.txtBxTM_AFI);
             this.Controls.Add(this.lblTM_DSFID);
             this.Controls.Add(this.txtBxTM_DSFID);
-            this.Controls.Add(this.lblTM_FistBok);
-            this.Controls.Add(this.txtBxTM_FistBok);
+            this.Controls.Add(this.lblTM_FirstBok);
+            this.Controls.Add(this.txtBxTM_FirstBok);
             this.Controls.Add(this.lblTM_NumBok);
             this.Controls.Add(this.txtBxTM_NumBok);
             this.Controls.Add(this.lblTM_Data);
@@ -578,8 +578,8 @@ namespace PellaRex
         private System.Windows.Forms.TextBox txtBxTM_AFI;
         private System.Windows.Forms.Label lblTM_DSFID;
         private System.Windows.Forms.TextBox txtBxTM_DSFID;
-        private System.Windows.Forms.Label lblTM_FistBok;
-        private System.Windows.Forms.TextBox txtBxTM_FistBok;
+        private System.Windows.Forms.Label lblTM_FirstBok;
+        private System.Windows.Forms.TextBox txtBxTM_FirstBok;
         private System.Windows.Forms.Label lblTM_NumBok;
         private System.Windows.Forms.TextBox txtBxTM_NumBok;
         private System.Windows.Forms.Label lblTM_Data;

@@ -22,7 +22,7 @@ namespace PellaRex
             string Str1, Str2, Str3;
             int TmpByteNum;
             string TmpStrX;
-            int TmpFistBlock, TmpBlockNum;
+            int TmpFirstBlock, TmpBlockNum;
             int TmpCount1, TmpCount2;
             char[] UnTemp;
             string[] StrParts;
@@ -218,7 +218,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     // The first block number must be two hex digits ('0'-'9', 'A'-'F'). Fewer than
                     // two characters ends up in the catch below.
@@ -248,7 +248,7 @@ namespace PellaRex
 
                 // The block number text is sent as typed, right after the UID, which is empty when
                 // not addressed.
-                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "20", UID, txtBxTM_FistBok.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "20", UID, txtBxTM_FirstBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -344,7 +344,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     if (UnTemp[0] < 0x30 || UnTemp[0] > 0x39)
                     {
@@ -406,7 +406,7 @@ namespace PellaRex
                 Str1 = Str1.Substring(6, 2) + Str1.Substring(4, 2) + Str1.Substring(2, 2) + Str1.Substring(0, 2);
 
 
-                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "21", UID, txtBxTM_FistBok.Text, Str1, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "21", UID, txtBxTM_FirstBok.Text, Str1, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -490,7 +490,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     if (UnTemp[0] < 0x30 || UnTemp[0] > 0x39)
                     {
@@ -516,7 +516,7 @@ namespace PellaRex
                 }
 
 
-                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "22", UID, txtBxTM_FistBok.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "22", UID, txtBxTM_FirstBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -602,7 +602,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     if (UnTemp[0] < 0x30 || UnTemp[0] > 0x39)
                     {
@@ -655,7 +655,7 @@ namespace PellaRex
                     return;
                 }
 
-                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "23", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "23", UID, txtBxTM_FirstBok.Text, txtBxTM_NumBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -732,7 +732,7 @@ namespace PellaRex
 
                 // This command has no multi-write request. It sends one single-block write per
                 // block, so the start block and count are parsed into integers here.
-                TmpFistBlock = 0;
+                TmpFirstBlock = 0;
                 TmpBlockNum = 0;
 
                 UID = "";
@@ -765,7 +765,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     if (UnTemp[0] < 0x30 || UnTemp[0] > 0x39)
                     {
@@ -785,33 +785,33 @@ namespace PellaRex
                     }
 
                     // The high digit is taken as hex, '0'-'9' or 'A'-'F'. "1A" gives 16 + 10 = 26.
-                    TmpFistBlock = Convert.ToInt16(txtBxTM_FistBok.Text.Substring(0, 1), 16) * 16;
+                    TmpFirstBlock = Convert.ToInt16(txtBxTM_FirstBok.Text.Substring(0, 1), 16) * 16;
 
                     // The low digit is taken numerically if it is a decimal digit, otherwise
                     // through the letter table below.
-                    if ((UnTemp[1] > 0x2F) && (UnTemp[1] < 0x3A)) TmpFistBlock = TmpFistBlock + Convert.ToInt16(txtBxTM_FistBok.Text.Substring(1, 1));
+                    if ((UnTemp[1] > 0x2F) && (UnTemp[1] < 0x3A)) TmpFirstBlock = TmpFirstBlock + Convert.ToInt16(txtBxTM_FirstBok.Text.Substring(1, 1));
                     else
                     {
-                        Str3 = txtBxTM_FistBok.Text.Substring(1, 1);
+                        Str3 = txtBxTM_FirstBok.Text.Substring(1, 1);
                         switch (Str3)
                         {
                             case "A":
-                                TmpFistBlock = TmpFistBlock + 10;
+                                TmpFirstBlock = TmpFirstBlock + 10;
                                 break;
                             case "B":
-                                TmpFistBlock = TmpFistBlock + 11;
+                                TmpFirstBlock = TmpFirstBlock + 11;
                                 break;
                             case "C":
-                                TmpFistBlock = TmpFistBlock + 12;
+                                TmpFirstBlock = TmpFirstBlock + 12;
                                 break;
                             case "D":
-                                TmpFistBlock = TmpFistBlock + 13;
+                                TmpFirstBlock = TmpFirstBlock + 13;
                                 break;
                             case "E":
-                                TmpFistBlock = TmpFistBlock + 14;
+                                TmpFirstBlock = TmpFirstBlock + 14;
                                 break;
                             case "F":
-                                TmpFistBlock = TmpFistBlock + 15;
+                                TmpFirstBlock = TmpFirstBlock + 15;
                                 break;
                             default:
                                 break;
@@ -921,7 +921,7 @@ namespace PellaRex
                     return;
                 }
 
-                // Sends one write per block, TmpFistBlock rising each pass. Start "0E" with count
+                // Sends one write per block, TmpFirstBlock rising each pass. Start "0E" with count
                 // "02" writes 0E, 0F and 10. A serial error stops the loop; blocks written before
                 // it stay written.
                 for (TmpCount1 = 0; TmpBlockNum != 0; TmpCount1++, TmpBlockNum--)
@@ -929,11 +929,11 @@ namespace PellaRex
                     TmpLocX = 0;
                     // Rebuilds the two-character block number: the high part from /16 and the low
                     // nibble from %16, each as one hex digit. 26 gives "1" and "A".
-                    TmpLocX = TmpFistBlock / 16;
+                    TmpLocX = TmpFirstBlock / 16;
 
                     Str2 = TmpLocX.ToString("X");
 
-                    TmpLocX = TmpFistBlock % 16;
+                    TmpLocX = TmpFirstBlock % 16;
                     if (TmpLocX < 10) Str3 = TmpLocX.ToString();
                     else
                     {
@@ -1007,7 +1007,7 @@ namespace PellaRex
                         }
                     }
 
-                    TmpFistBlock++;
+                    TmpFirstBlock++;
                 }
 
             }
@@ -1827,7 +1827,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     if (UnTemp[0] < 0x30 || UnTemp[0] > 0x39)
                     {
@@ -1880,7 +1880,7 @@ namespace PellaRex
                 }
 
                 // The reply to this command is only logged, not decoded into the data box.
-                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "2C", UID, txtBxTM_FistBok.Text, txtBxTM_NumBok.Text, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "2C", UID, txtBxTM_FirstBok.Text, txtBxTM_NumBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -1963,7 +1963,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     if (UnTemp[0] < 0x30 || UnTemp[0] > 0x39)
                     {
@@ -2027,7 +2027,7 @@ namespace PellaRex
 
                 // The two-byte code "A207" sits where the one-byte command goes in the other
                 // frames.
-                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "A207", UID, txtBxTM_FistBok.Text, Str1, "0000" };
+                StrParts = new string[10] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "A207", UID, txtBxTM_FirstBok.Text, Str1, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 
@@ -2107,7 +2107,7 @@ namespace PellaRex
 
                 try
                 {
-                    UnTemp = txtBxTM_FistBok.Text.ToCharArray();
+                    UnTemp = txtBxTM_FirstBok.Text.ToCharArray();
 
                     if (UnTemp[0] < 0x30 || UnTemp[0] > 0x39)
                     {
@@ -2134,7 +2134,7 @@ namespace PellaRex
                 }
 
                 // The reply is only logged; nothing is written into the data box.
-                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "A307", UID, txtBxTM_FistBok.Text, "0000" };
+                StrParts = new string[9] { "01", Len, "00030418", TmpFlagHigh.ToString(), TmpFlagLow.ToString(), "A307", UID, txtBxTM_FirstBok.Text, "0000" };
                 TmpStr1 = string.Concat(StrParts);
                 ShowMessage("--> " + TmpStr1, 0);
 

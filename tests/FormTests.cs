@@ -18,7 +18,7 @@ namespace PellaRex.Tests
                 var names = Enumerable.Range(1, 15).Select(i => "radioBtTM_Comm" + i)
                     .Concat(new[] { "radioBtTM_Comm16_1", "radioBtTM_Comm16_2" })
                     .Concat(Enumerable.Range(1, 5).Select(i => "checBxTM_TagFlag" + i))
-                    .Concat(new[] { "txtBxTM_AFI", "txtBxTM_DSFID", "txtBxTM_FistBok", "txtBxTM_NumBok", "txtBxTM_Data",
+                    .Concat(new[] { "txtBxTM_AFI", "txtBxTM_DSFID", "txtBxTM_FirstBok", "txtBxTM_NumBok", "txtBxTM_Data",
                         "txtBxTM_UIDnum", "cboUID_15693", "dgdTM_UID", "btnTM_Execute", "txtBxMsg", "cboComPort", "btnComOpen" });
 
                 Assert.True(ui.Form.Visible);
@@ -31,7 +31,7 @@ namespace PellaRex.Tests
         // got through would log the open-port error as well.
         [Theory]
         [InlineData("radioBtTM_Comm1", 3, "txtBxTM_AFI", "", "AFI ERR ~~ ")]
-        [InlineData("radioBtTM_Comm2", 0, "txtBxTM_FistBok", "G1", "(First) Block ERR ~~ ")]
+        [InlineData("radioBtTM_Comm2", 0, "txtBxTM_FirstBok", "G1", "(First) Block ERR ~~ ")]
         [InlineData("radioBtTM_Comm2", 4, "cboUID_15693", "E0070000", "UID ERR ~~ ")]
         [InlineData("radioBtTM_Comm3", 0, "txtBxTM_Data", "112233", "Data Length ERR ~~ ")]
         [InlineData("radioBtTM_Comm3", 0, "txtBxTM_Data", "11223g44", "Data ERR ~~ ")]
@@ -43,7 +43,7 @@ namespace PellaRex.Tests
         {
             using (var ui = new FormDriver())
             {
-                ui.Type("txtBxTM_FistBok", "05");
+                ui.Type("txtBxTM_FirstBok", "05");
                 ui.Type("txtBxTM_NumBok", "01");
                 ui.Type(field, text);
 

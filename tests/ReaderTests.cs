@@ -50,7 +50,7 @@ namespace PellaRex.Tests
             ui.Click("btnComOpen");
             Assert.Equal("Open", ui.Get<Button>("btnComOpen").Text);
 
-            ui.Type("txtBxTM_FistBok", "05");
+            ui.Type("txtBxTM_FirstBok", "05");
             Assert.Contains("Open Serial Port First", ui.Execute("radioBtTM_Comm4"));
 
             ui.Type("cboComPort", "/tmp/no-such-port");
@@ -72,7 +72,7 @@ namespace PellaRex.Tests
         [Fact]
         public void ReadSingleBlockShowsItsBytes()
         {
-            ui.Type("txtBxTM_FistBok", "02");
+            ui.Type("txtBxTM_FirstBok", "02");
             ui.Execute("radioBtTM_Comm2");
             Assert.Equal("0B0A0908", Data);
         }
@@ -80,7 +80,7 @@ namespace PellaRex.Tests
         [Fact]
         public void WriteSingleBlockIsReadBack()
         {
-            ui.Type("txtBxTM_FistBok", "05");
+            ui.Type("txtBxTM_FirstBok", "05");
             ui.Type("txtBxTM_Data", "11223344");
             Assert.Contains("[00]", ToTag(TagB, "radioBtTM_Comm3"));
 
@@ -92,7 +92,7 @@ namespace PellaRex.Tests
         [Fact]
         public void LockBlockRefusesLaterWrites()
         {
-            ui.Type("txtBxTM_FistBok", "06");
+            ui.Type("txtBxTM_FirstBok", "06");
             Assert.Contains("[00]", ui.Execute("radioBtTM_Comm4"));
 
             ui.Type("txtBxTM_Data", "11223344");
@@ -102,7 +102,7 @@ namespace PellaRex.Tests
         [Fact]
         public void ReadMultipleBlocksShowsEachBlock()
         {
-            ui.Type("txtBxTM_FistBok", "08");
+            ui.Type("txtBxTM_FirstBok", "08");
             ui.Type("txtBxTM_NumBok", "02");
             ui.Execute("radioBtTM_Comm5");
             Assert.Equal("23222120" + "27262524" + "2B2A2928", Data);
@@ -115,7 +115,7 @@ namespace PellaRex.Tests
         [Fact]
         public void WriteMultipleBlocksSendsOneWriteEachBlock()
         {
-            ui.Type("txtBxTM_FistBok", "0C");
+            ui.Type("txtBxTM_FirstBok", "0C");
             ui.Type("txtBxTM_NumBok", "01");
             ui.Type("txtBxTM_Data", "AABBCCDD11223344");
             var lines = ui.Execute("radioBtTM_Comm6").Split('\n');
@@ -125,7 +125,7 @@ namespace PellaRex.Tests
             Assert.Equal(2, lines.Count(l => l == "[00]"));
 
             // A first block whose high digit is a letter is sent as typed.
-            ui.Type("txtBxTM_FistBok", "A0");
+            ui.Type("txtBxTM_FirstBok", "A0");
             ui.Type("txtBxTM_NumBok", "00");
             ui.Type("txtBxTM_Data", "11223344");
             Assert.Contains("--> 010F000304180021A0443322110000", ui.Execute("radioBtTM_Comm6"));
@@ -144,7 +144,7 @@ namespace PellaRex.Tests
         {
             Assert.Contains("[00]", ToTag(TagA, "radioBtTM_Comm8"));
 
-            ui.Type("txtBxTM_FistBok", "02");
+            ui.Type("txtBxTM_FirstBok", "02");
             ui.Execute("radioBtTM_Comm2", 3);
             Assert.Equal("0B0A0908", Data);
         }
@@ -198,7 +198,7 @@ namespace PellaRex.Tests
         [Fact]
         public void SecurityStatusLogsOneByteEachBlock()
         {
-            ui.Type("txtBxTM_FistBok", "18");
+            ui.Type("txtBxTM_FirstBok", "18");
             ui.Type("txtBxTM_NumBok", "03");
             Assert.Contains("[0000000000]", ui.Execute("radioBtTM_Comm15"));
         }
@@ -206,7 +206,7 @@ namespace PellaRex.Tests
         [Fact]
         public void WriteTwoBlocksIsReadBack()
         {
-            ui.Type("txtBxTM_FistBok", "10");
+            ui.Type("txtBxTM_FirstBok", "10");
             ui.Type("txtBxTM_Data", "1122334455667788");
             Assert.Contains("[00]", ui.Execute("radioBtTM_Comm16_1"));
 
@@ -218,7 +218,7 @@ namespace PellaRex.Tests
         [Fact]
         public void LockTwoBlocksShowsBothLocked()
         {
-            ui.Type("txtBxTM_FistBok", "14");
+            ui.Type("txtBxTM_FirstBok", "14");
             Assert.Contains("[00]", ui.Execute("radioBtTM_Comm16_2"));
 
             ui.Type("txtBxTM_NumBok", "01");
