@@ -20,10 +20,10 @@ namespace PellaRex
             string TmpStr1, Len, TmpStr2;
             int i, TmpFlagHigh, TmpFlagLow, TmpLoc, TmpLocX;
             string Str1, Str2, Str3;
-            int TmpByteNum;
+            int TmpUIDnum;
             string TmpStrX;
             int TmpFirstBlock, TmpBlockNum;
-            int TmpCount1, TmpCount2;
+            int TmpCount1, TmpSlotNum;
             char[] UnTemp;
             string[] StrParts;
 
@@ -93,7 +93,7 @@ namespace PellaRex
                     return;
                 }
 
-                TmpByteNum = 0;
+                TmpUIDnum = 0;
                 TmpLoc = 0;
                 TmpLocX = 0;
 
@@ -118,7 +118,7 @@ namespace PellaRex
                 }
                 cboUID_15693.Items.Clear();
                 dgdTM_UID.Rows.Clear();
-                TmpCount2 = 0;
+                TmpSlotNum = 0;
 
                 // Scans the reply for "[...]" fields. A ']' pairs with the most recent '['. A ']'
                 // at index 0 is never taken, because TmpLocX == 0 means "no close seen yet".
@@ -135,7 +135,7 @@ namespace PellaRex
                         ShowMessage(TmpStrX, 1);
 
                         // Only fields longer than 20 characters hold a UID. Shorter ones, such as
-                        // empty slots, are logged but still advance the slot counter TmpCount2.
+                        // empty slots, are logged but still advance the slot counter TmpSlotNum.
                         if (TmpStrX.Length > 20)
                         {
                             // Skips the '[' and takes the 16 hex characters (8 bytes) of the UID
@@ -149,15 +149,15 @@ namespace PellaRex
                             StrParts = new string[8] { UID.Substring(14, 2), UID.Substring(12, 2), UID.Substring(10, 2), UID.Substring(8, 2), UID.Substring(6, 2), UID.Substring(4, 2), UID.Substring(2, 2), UID.Substring(0, 2) };
                             UID = string.Concat(StrParts);
                             dgdTM_UID.Rows.Add(1);
-                            // Column 0 holds the slot index within the reply (TmpCount2).
-                            // TmpByteNum counts only the rows actually added, so it is the grid
+                            // Column 0 holds the slot index within the reply (TmpSlotNum).
+                            // TmpUIDnum counts only the rows actually added, so it is the grid
                             // row index.
-                            dgdTM_UID.Rows[TmpByteNum].Cells[0].Value = TmpCount2.ToString();
-                            dgdTM_UID.Rows[TmpByteNum].Cells[1].Value = UID;
+                            dgdTM_UID.Rows[TmpUIDnum].Cells[0].Value = TmpSlotNum.ToString();
+                            dgdTM_UID.Rows[TmpUIDnum].Cells[1].Value = UID;
 
 
-                            TmpByteNum += 1;
-                            txtBxTM_UIDnum.Text = TmpByteNum.ToString();
+                            TmpUIDnum += 1;
+                            txtBxTM_UIDnum.Text = TmpUIDnum.ToString();
 
                             cboUID_15693.Items.Add(UID);
                             // Fills the combo box text only while it holds fewer than 10
@@ -166,7 +166,7 @@ namespace PellaRex
                             if (cboUID_15693.Text.Length < 10) cboUID_15693.Text = UID;
                         }
                         TmpLocX = 0;
-                        TmpCount2 += 1;
+                        TmpSlotNum += 1;
                     }
                 }
 
